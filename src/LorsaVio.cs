@@ -2670,12 +2670,9 @@ namespace nsLorsaVio
 				//-------------
 				if( LorsaVio.CheckSame( dSrcMax, dSrcMin ) == false )
 				{
-					// Only the ratio of the range widths is applied to dSrc. The minimums only
-					// matter through those widths, so with ranges 0..10 and 0..100, 5 becomes 50,
-					// and with 10..20 and 0..100, 15 becomes 150.
 					dBre = ( dDestMax - dDestMin ) / ( dSrcMax - dSrcMin );
 
-					dDest = dBre * dSrc;
+					dDest = dDestMin + dBre * ( dSrc - dSrcMin );
 					blRetValue = true;
 				}else{
 					blRetValue = false;

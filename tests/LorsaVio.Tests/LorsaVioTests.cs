@@ -334,6 +334,22 @@ namespace nsLorsaVio.Tests
 		}
 
 		[Fact]
+		public void ConvertValue_MapsBetweenRanges()
+		{
+			double dDest = 0;
+			Assert.True( LorsaVio.ConvertValue( 15, ref dDest, 10, 20, 0, 100 ) );
+			Assert.Equal( 50.0, dDest, 12 );
+			dDest = 0;
+			Assert.True( LorsaVio.ConvertValue( 15, ref dDest, 20, 10, 100, 0 ) );
+			Assert.Equal( 50.0, dDest, 12 );
+			Assert.True( LorsaVio.ConvertValue( 5, ref dDest, 0, 10, 0, 100 ) );
+			Assert.Equal( 50.0, dDest, 12 );
+			dDest = 7;
+			Assert.False( LorsaVio.ConvertValue( 15, ref dDest, 10, 10, 0, 100 ) );
+			Assert.Equal( 7.0, dDest );
+		}
+
+		[Fact]
 		public void CalcSecond_WholeSecondsOfTicks()
 		{
 			Assert.Equal( 90.0, LorsaVio.CalcSecond( new DateTime( 1, 1, 1, 0, 1, 30 ) ) );
