@@ -4128,6 +4128,27 @@ namespace nsLorsaVio
 			)
 		{
 			bool blRetValue = true;
+			double dValue;
+
+			// 両方の座標で有効な軸のみ範囲変換する(変換できない軸は元の値のまま)
+			if( ( SrcAxis.ValidX == true ) && ( DestAxis.ValidX == true ) )
+			{
+				dValue = DestPoint.X;
+				ConvertValue( SrcPoint.X, ref dValue, SrcAxis.XMin, SrcAxis.XMax, DestAxis.XMin, DestAxis.XMax );
+				DestPoint.X = dValue;
+			}
+			if( ( SrcAxis.ValidY == true ) && ( DestAxis.ValidY == true ) )
+			{
+				dValue = DestPoint.Y;
+				ConvertValue( SrcPoint.Y, ref dValue, SrcAxis.YMin, SrcAxis.YMax, DestAxis.YMin, DestAxis.YMax );
+				DestPoint.Y = dValue;
+			}
+			if( ( SrcAxis.ValidZ == true ) && ( DestAxis.ValidZ == true ) )
+			{
+				dValue = DestPoint.Z;
+				ConvertValue( SrcPoint.Z, ref dValue, SrcAxis.ZMin, SrcAxis.ZMax, DestAxis.ZMin, DestAxis.ZMax );
+				DestPoint.Z = dValue;
+			}
 
 			return blRetValue;
 		}

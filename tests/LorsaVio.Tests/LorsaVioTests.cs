@@ -560,6 +560,36 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( 0xCD, LorsaVio.LowByte( 0xABCD ) );
 		}
 
+		[Fact]
+		public void ConvertXYZ_MapsValidAxesBothWays()
+		{
+			SELTALIAAxis axSrc = new SELTALIAAxis( 0, 10, 0, 10 );
+			SELTALIAAxis axDest = new SELTALIAAxis( 100, 200, 0, 50, 0, 1 );
+			SELTALIAPoint ptDest = new SELTALIAPoint( 0, 0, 9 );
+
+			Assert.True( LorsaVio.ConvertXYZ( axSrc, axDest, new SELTALIAPoint( 5, 2, 7 ), ref ptDest ) );
+			Assert.Equal( new[] { 150.0, 10.0, 9.0 }, new[] { ptDest.X, ptDest.Y, ptDest.Z }, new RoundedComparer( 12 ) );
+
+			SELTALIAPoint ptBack = new SELTALIAPoint();
+			Assert.True( LorsaVio.ConvertXYZ( axDest, axSrc, ptDest, ref ptBack ) );
+			Assert.Equal( new[] { 5.0, 2.0 }, new[] { ptBack.X, ptBack.Y }, new RoundedComparer( 12 ) );
+		}
+
+		[Fact]
+		public void ConvertXYZ_InvalidOrZeroWidthAxesKeepTheValue()
+		{
+			SELTALIAAxis axSrc = new SELTALIAAxis( 0, 10, 5, 5, 0, 1 );
+			SELTALIAAxis axDest = new SELTALIAAxis();
+			new SELTALIAAxis( 100, 200, 0, 50, 0, 10 ).CopyTo( ref axDest );
+			axDest.ValidX = false;
+			SELTALIAAxis axCopy = new SELTALIAAxis();
+			axCopy.CopyFrom( axDest );
+			SELTALIAPoint ptDest = new SELTALIAPoint( 1, 2, 3 );
+
+			// X: 無効, Y: 範囲幅0, Z: 変換
+			Assert.True( LorsaVio.ConvertXYZ( axSrc, axCopy, new SELTALIAPoint( 5, 5, 0.5 ), ref ptDest ) );
+			Assert.Equal( new[] { 1.0, 2.0, 5.0 }, new[] { ptDest.X, ptDest.Y, ptDest.Z }, new RoundedComparer( 12 ) );
+		}
 		#endregion
 	}
 }
