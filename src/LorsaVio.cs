@@ -1408,9 +1408,7 @@ namespace nsLorsaVio
 
 			try
 			{
-				// Unlike the double overload, the upper test is strict, so exactly 2*pi is left
-				// unchanged and the range is [0, 2*pi].
-				while( dcRetValue > dcData )
+				while( dcRetValue >= dcData )
 				{
 					dcRetValue -= dcData;
 				}

@@ -219,6 +219,16 @@ namespace nsLorsaVio.Tests
 		}
 
 		[Fact]
+		public void AdjustRadian_DecimalFullTurnGivesZero()
+		{
+			Assert.Equal( 0M, LorsaVio.DegreeToRaidan( 360M ) );
+			Assert.Equal( 0M, LorsaVio.AdjustRadian( 2 * LorsaVio.DC_PAI ) );
+			decimal dcWrapped = LorsaVio.AdjustRadian( -1M );
+			Assert.Equal( 2 * LorsaVio.DC_PAI - 1M, dcWrapped );
+			Assert.True( 0M <= dcWrapped && dcWrapped < 2 * LorsaVio.DC_PAI );
+		}
+
+		[Fact]
 		public void Directions_AngleFromOriginAndBetweenEdges()
 		{
 			Assert.Equal( 0.0, LorsaVio.CalcAngle( 1, 0 ) );
