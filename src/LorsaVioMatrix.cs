@@ -689,6 +689,7 @@ namespace nsLorsaVio
 							// invertible.
 							if(!(Math.Abs(dMul) > (Math.Pow(10,-10))))
 							{
+								blValidInv = false;
 								break;
 							}
 							for(j=0;j<mMatrix.Columns;j++)
@@ -707,8 +708,6 @@ namespace nsLorsaVio
 									mMatrix[j,k] = mMatrix[j,k] - dSub * mMatrix[i,k];
 								}
 							}
-							// This flag is set after the first completed pivot, so an early break
-							// after that still copies out a partial result.
 							blValidInv = true;
 						}
 

@@ -128,6 +128,19 @@ namespace nsLorsaVio.Tests
 		}
 
 		[Fact]
+		public void MatrixInv_FailsWhenTheSweepStops()
+		{
+			LorsaVioMatrix mCalc = new LorsaVioMatrix();
+			LorsaVioMatrix mDest = new LorsaVioMatrix( 3, 3 );
+			Assert.Null( mCalc.MatrixInv( Make( adSingular ) ) );
+			Assert.False( mCalc.MatrixInv( ref mDest, Make( adSingular ) ) );
+			Assert.Equal( "逆行列は計算できません", mCalc.ErrorMessage );
+			Assert.Null( mCalc.MatrixInv( Make( new double[,] { { 1, 2, 3 }, { 2, 4, 7 }, { 1, 1, 1 } } ) ) );
+			// 最初の行で止まる場合
+			Assert.Null( mCalc.MatrixInv( Make( new double[,] { { 0, 1, 0 }, { 1, 0, 0 }, { 0, 0, 1 } } ) ) );
+		}
+
+		[Fact]
 		public void MatrixInv_RefusesNonSquareAndSingular2x2()
 		{
 			LorsaVioMatrix mCalc = new LorsaVioMatrix();
