@@ -886,9 +886,7 @@ namespace nsLorsaVio
 			try
 			{
 				aiIP = new int[iN];
-				// The two calls both factorize mMA in place. The result of the first is
-				// overwritten by LU, and aiIP is replaced by LU's out array.
-				dMax = LorsaVio.Lu(iN,ref mMA,ref aiIP);
+				// LU factorizes mMA in place and fills aiIP with the row permutation.
 				dMax = LU(iN,mMA,out aiIP);
 				// A determinant that is nearly zero is treated as singular and returns false with
 				// an empty message.

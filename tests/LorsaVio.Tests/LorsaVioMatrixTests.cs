@@ -151,6 +151,33 @@ namespace nsLorsaVio.Tests
 		}
 
 		[Fact]
+		public void MatrixInv2_FactorizesOnceBothForms()
+		{
+			LorsaVioMatrix mCalc = new LorsaVioMatrix();
+			int[] aiIP;
+			Assert.Equal( 1.0, mCalc.LU( 3, Make( adInvertible ), out aiIP ), 9 );
+			Assert.Equal( 3, aiIP.Length );
+
+			Assert.Equal( adInverse, Values( mCalc.MatrixInv2( Make( adInvertible ) ) ) );
+			LorsaVioMatrix mDest = new LorsaVioMatrix( 3, 3 );
+			Assert.True( mCalc.MatrixInv2( ref mDest, Make( adInvertible ) ) );
+			Assert.Equal( adInverse, Values( mDest ) );
+			Assert.Equal( new double[,] { { 0.6, -0.7 }, { -0.2, 0.4 } }, Values( mCalc.MatrixInv2( Make( new double[,] { { 4, 7 }, { 2, 6 } } ) ) ) );
+			// ピボット交換
+			Assert.Equal( new double[,] { { 0, 1 }, { 1, 0 } }, Values( mCalc.MatrixInv2( Make( new double[,] { { 0, 1 }, { 1, 0 } } ) ) ) );
+		}
+
+		[Fact]
+		public void MatrixInv2_SingularGivesNull()
+		{
+			LorsaVioMatrix mCalc = new LorsaVioMatrix();
+			int[] aiIP;
+			Assert.Null( mCalc.MatrixInv2( Make( adSingular ) ) );
+			Assert.Equal( 0.0, mCalc.LU( 2, Make( new double[,] { { 0, 0 }, { 1, 2 } } ), out aiIP ) );
+			Assert.Equal( "LU分解できません", mCalc.ErrorMessage );
+		}
+
+		[Fact]
 		public void MatrixDiv_SolvesAXEqualsB()
 		{
 			LorsaVioMatrix mCalc = new LorsaVioMatrix();
