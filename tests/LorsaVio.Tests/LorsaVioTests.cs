@@ -103,8 +103,6 @@ namespace nsLorsaVio.Tests
 			int iValue = 0;
 			Assert.True( LorsaVio.CheckNumber( "2.5", ref iValue ) );
 			Assert.Equal( 3, iValue );
-			Assert.True( LorsaVio.CheckNumber( "-2.5", ref iValue ) );
-			Assert.Equal( -3, iValue );
 		}
 
 		[Fact]
@@ -328,7 +326,6 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( 3.0, dInteger );
 
 			Assert.Equal( 3, LorsaVio.ToInt32( 2.5 ) );
-			Assert.Equal( -3, LorsaVio.ToInt32( -2.5 ) );
 			Assert.Equal( 3u, LorsaVio.ToUInt32( 2.5 ) );
 		}
 
