@@ -26,7 +26,7 @@ namespace nsLorsaVio.Tests
 
 	public class LorsaVioMatrixTests
 	{
-		private static LorsaVioMatrix Make( double[,] adData )
+		internal static LorsaVioMatrix Make( double[,] adData )
 		{
 			LorsaVioMatrix mDest = new LorsaVioMatrix( adData.GetLength( 0 ), adData.GetLength( 1 ) );
 			for( int i = 0; i < mDest.Rows; i++ )

@@ -438,19 +438,7 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( 0.0, LorsaVio.CubeRoot( 0 ) );
 		}
 
-		private static LorsaVioMatrix System3()
-		{
-			LorsaVioMatrix mA = new LorsaVioMatrix( 3, 3 );
-			double[,] adA = { { 2, 1, -1 }, { -3, -1, 2 }, { -2, 1, 2 } };
-			for( int i = 0; i < 3; i++ )
-			{
-				for( int j = 0; j < 3; j++ )
-				{
-					mA[ i, j ] = adA[ i, j ];
-				}
-			}
-			return mA;
-		}
+		private static readonly double[,] adSystem = { { 2, 1, -1 }, { -3, -1, 2 }, { -2, 1, 2 } };
 
 		[Fact]
 		public void LinearSystems_LuSolveAndGauss()
@@ -459,7 +447,7 @@ namespace nsLorsaVio.Tests
 			LorsaVioVector vB = new LorsaVioVector( 3 );
 			vB[ 0 ] = 8; vB[ 1 ] = -11; vB[ 2 ] = -3;
 
-			LorsaVioMatrix mA = System3();
+			LorsaVioMatrix mA = LorsaVioMatrixTests.Make( adSystem );
 			int[] aiIp = new int[ 3 ];
 			LorsaVioVector vX = new LorsaVioVector( 3 );
 			Assert.Equal( -1.0, LorsaVio.Lu( 3, ref mA, ref aiIp ), 12 );
@@ -467,15 +455,14 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( new[] { 2.0, 3.0, -1.0 }, new[] { vX[ 0 ], vX[ 1 ], vX[ 2 ] }, new RoundedComparer( 9 ) );
 
 			LorsaVioVector vY = new LorsaVioVector( 3 );
-			Assert.Equal( -1.0, LorsaVio.Gauss( 3, System3(), vB, ref vY ), 12 );
+			Assert.Equal( -1.0, LorsaVio.Gauss( 3, LorsaVioMatrixTests.Make( adSystem ), vB, ref vY ), 12 );
 			Assert.Equal( new[] { 2.0, 3.0, -1.0 }, new[] { vY[ 0 ], vY[ 1 ], vY[ 2 ] }, new RoundedComparer( 9 ) );
 		}
 
 		[Fact]
 		public void LinearSystems_SingularGivesZeroAndNoSolution()
 		{
-			LorsaVioMatrix mA = new LorsaVioMatrix( 2, 2 );
-			mA[ 0, 0 ] = 1; mA[ 0, 1 ] = 2; mA[ 1, 0 ] = 2; mA[ 1, 1 ] = 4;
+			LorsaVioMatrix mA = LorsaVioMatrixTests.Make( new double[,] { { 1, 2 }, { 2, 4 } } );
 			LorsaVioVector vB = new LorsaVioVector( 2 );
 			vB[ 0 ] = 1; vB[ 1 ] = 1;
 			LorsaVioVector vX = new LorsaVioVector( 2 );
@@ -484,8 +471,7 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( 9.0, vX[ 0 ] );
 
 			// 0の行
-			LorsaVioMatrix mZero = new LorsaVioMatrix( 2, 2 );
-			mZero[ 0, 0 ] = 1;
+			LorsaVioMatrix mZero = LorsaVioMatrixTests.Make( new double[,] { { 1, 0 }, { 0, 0 } } );
 			int[] aiIp = new int[ 2 ];
 			Assert.Equal( 0.0, LorsaVio.Lu( 2, ref mZero, ref aiIp ) );
 		}
