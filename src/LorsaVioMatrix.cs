@@ -885,7 +885,6 @@ namespace nsLorsaVio
 			ClearError();
 			try
 			{
-				aiIP = new int[iN];
 				// LU factorizes mMA in place and fills aiIP with the row permutation.
 				dMax = LU(iN,mMA,out aiIP);
 				// A determinant that is nearly zero is treated as singular and returns false with
