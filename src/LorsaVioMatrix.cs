@@ -225,9 +225,10 @@ namespace nsLorsaVio
 			{
 				int iRows = mMA.Rows;
 				int iColumns = mMA.Columns;
-				// If the sizes differ, this returns true even though mDest is left untouched.
+				// If the sizes differ, this returns false and leaves mDest untouched.
 				if(iRows != mMB.Rows || iColumns != mMB.Columns)
 				{//行列の大きさが違えば何もしない
+					blRet = false;
 					return blRet;
 				}
 				// mDest must already exist and be at least the size of mMA. Cells beyond its
@@ -301,6 +302,7 @@ namespace nsLorsaVio
 				int iColumns = mMA.Columns;
 				if(iRows != mMB.Rows || iColumns != mMB.Columns)
 				{//行列の大きさが違えば何もしない
+					blRet = false;
 					return blRet;
 				}
 				for(i=0;i<iRows;i++)
@@ -383,10 +385,11 @@ namespace nsLorsaVio
 				int TheColumnsA = mMA.Columns;
 				int TheRowsB = mMB.Rows;
 				int TheColumnsB = mMB.Columns;
-				// If the shapes do not match, this returns true with mDest unchanged, the same as
+				// If the shapes do not match, this returns false with mDest unchanged, the same as
 				// the Add overload.
 				if(TheColumnsA != TheRowsB)
 				{
+					blRet = false;
 					return blRet;
 				}
 				for(i=0;i<TheRowsA;i++)
@@ -468,11 +471,13 @@ namespace nsLorsaVio
 				if(mMA.Rows != mMA.Columns ||
 					mMA.Columns < 2)
 				{
-					// A non-square or 1x1 A returns true here without writing to mDest.
+					// A non-square or 1x1 A returns false here without writing to mDest.
+					blRet = false;
 					return blRet;
 				}
 				if(mMA.Columns != mMB.Rows)
 				{
+					blRet = false;
 					return blRet;
 				}
 				blMInv = MatrixInv(ref mInv,mMA);
@@ -572,9 +577,8 @@ namespace nsLorsaVio
 				int iDestCols = mDestMatrix.Columns;
 				int iSrcRows = mSrcMatrix.Rows;
 				int iSrcCols = mSrcMatrix.Columns;
-				// Only the overlap is copied. The else branch uses the destination size, and in
-				// the mixed case where the source has more columns than the destination but fewer
-				// rows, extra reads return 0.0.
+				// Only the overlap is copied. The else branch stops at the smaller size on each
+				// side, so destination cells beyond the source are left alone.
 				if(iDestRows>=iSrcRows && iDestCols>=iSrcCols)
 				{
 					for(i=0;i<iSrcRows;i++)
@@ -587,9 +591,9 @@ namespace nsLorsaVio
 				}
 				else
 				{
-					for(i=0;i<iDestRows;i++)
+					for(i=0;i<iDestRows && i<iSrcRows;i++)
 					{
-						for(j=0;j<iDestCols;j++)
+						for(j=0;j<iDestCols && j<iSrcCols;j++)
 						{
 							mDestMatrix[i,j] = mSrcMatrix[i,j] ;
 						}
@@ -882,11 +886,14 @@ namespace nsLorsaVio
 			double dTemp,dMax;
 			int[] aiIP;
 			iN = mMA.Rows;
+			LorsaVioMatrix mLU = new LorsaVioMatrix(iN,iN);
 			ClearError();
 			try
 			{
-				// LU factorizes mMA in place and fills aiIP with the row permutation.
-				dMax = LU(iN,mMA,out aiIP);
+				// LU factorizes a copy of mMA in place, so the caller's matrix is kept, and fills
+				// aiIP with the row permutation.
+				MatrixCopy(ref mLU,mMA);
+				dMax = LU(iN,mLU,out aiIP);
 				// A determinant that is nearly zero is treated as singular and returns false with
 				// an empty message.
 				if(!LorsaVio.CheckZero(dMax))
@@ -908,21 +915,21 @@ namespace nsLorsaVio
 							}
 							for(k=0;k<j;k++)
 							{
-								dTemp -= mMA[aiIP[j],k] * mDest[k,i];
+								dTemp -= mLU[aiIP[j],k] * mDest[k,i];
 							}
 							mDest[j,i] = dTemp;
 						}
 						// This is back substitution with the U stored in pivot rows aiIP[j],
-						// dividing by the diagonal mMA[k,j].
+						// dividing by the diagonal mLU[k,j].
 						for(j=iN-1;j>=0;j--)
 						{
 							dTemp = mDest[j,i];
 							k = aiIP[j];
 							for(int iI=j+1;iI<iN;iI++)
 							{
-								dTemp -= mMA[k,iI] * mDest[iI,i];
+								dTemp -= mLU[k,iI] * mDest[iI,i];
 							}
-							mDest[j,i] = dTemp / mMA[k,j];
+							mDest[j,i] = dTemp / mLU[k,j];
 					
 						}
 					}

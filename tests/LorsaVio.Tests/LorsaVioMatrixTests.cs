@@ -107,10 +107,10 @@ namespace nsLorsaVio.Tests
 			Assert.Null( mCalc.MatrixAdd( mA, mB ) );
 			Assert.Null( mCalc.MatrixSub( mA, mB ) );
 			Assert.Null( mCalc.MatrixMult( mA, mB ) );
-			// 参照形は何もせずに成功
-			Assert.True( mCalc.MatrixAdd( ref mDest, mA, mB ) );
-			Assert.True( mCalc.MatrixSub( ref mDest, mA, mB ) );
-			Assert.True( mCalc.MatrixMult( ref mDest, mA, mB ) );
+			// 参照形は何もせずに失敗
+			Assert.False( mCalc.MatrixAdd( ref mDest, mA, mB ) );
+			Assert.False( mCalc.MatrixSub( ref mDest, mA, mB ) );
+			Assert.False( mCalc.MatrixMult( ref mDest, mA, mB ) );
 			Assert.Equal( new double[,] { { 8, 8, 8 }, { 8, 8, 8 } }, Values( mDest ) );
 			// 結果格納先がnullなら失敗
 			LorsaVioMatrix mNull = null;
@@ -160,8 +160,11 @@ namespace nsLorsaVio.Tests
 
 			Assert.Equal( adInverse, Values( mCalc.MatrixInv2( Make( adInvertible ) ) ) );
 			LorsaVioMatrix mDest = new LorsaVioMatrix( 3, 3 );
-			Assert.True( mCalc.MatrixInv2( ref mDest, Make( adInvertible ) ) );
+			LorsaVioMatrix mA = Make( adInvertible );
+			Assert.True( mCalc.MatrixInv2( ref mDest, mA ) );
 			Assert.Equal( adInverse, Values( mDest ) );
+			// 元の行列はそのまま
+			Assert.Equal( adInvertible, Values( mA ) );
 			Assert.Equal( new double[,] { { 0.6, -0.7 }, { -0.2, 0.4 } }, Values( mCalc.MatrixInv2( Make( new double[,] { { 4, 7 }, { 2, 6 } } ) ) ) );
 			// ピボット交換
 			Assert.Equal( new double[,] { { 0, 1 }, { 1, 0 } }, Values( mCalc.MatrixInv2( Make( new double[,] { { 0, 1 }, { 1, 0 } } ) ) ) );
@@ -196,7 +199,9 @@ namespace nsLorsaVio.Tests
 			LorsaVioMatrix mB = Make( new double[,] { { 1 }, { 1 } } );
 			LorsaVioMatrix mDest = new LorsaVioMatrix( 2, 1 );
 			Assert.Null( mCalc.MatrixDiv( Make( new double[,] { { 1, 2, 3 }, { 4, 5, 6 } } ), mB ) );
+			Assert.False( mCalc.MatrixDiv( ref mDest, Make( new double[,] { { 1, 2, 3 }, { 4, 5, 6 } } ), mB ) );
 			Assert.Null( mCalc.MatrixDiv( Make( new double[,] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } } ), mB ) );
+			Assert.False( mCalc.MatrixDiv( ref mDest, Make( new double[,] { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 } } ), mB ) );
 			Assert.Null( mCalc.MatrixDiv( Make( new double[,] { { 1, 2 }, { 2, 4 } } ), mB ) );
 			Assert.False( mCalc.MatrixDiv( ref mDest, Make( new double[,] { { 1, 2 }, { 2, 4 } } ), mB ) );
 		}
