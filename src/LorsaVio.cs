@@ -584,14 +584,14 @@ namespace nsLorsaVio
 				if ((iK & 1) != 0) {
 					dcX *= dcRetValue;
 				}
-				// The factor is still squared after the last set bit. A large |iK| can overflow
-				// decimal here and throw, even though the result itself is in range.
-				dcRetValue *= dcRetValue;
 				iK >>= 1;
 				if (iK == 0)
 				{
 					break;
 				}
+				// The factor is only squared while bits remain, so it never grows past the
+				// largest power that the result needs.
+				dcRetValue *= dcRetValue;
 			}
 
 			return dcX;
@@ -804,10 +804,10 @@ namespace nsLorsaVio
 					}
 					else
 					{
-						// 逆数にして戻す
-						if( CheckZero( dResult ) == true )
+						// 逆数にして戻す(0の逆数は求められない)
+						if( dResult == 0.0 )
 						{
-							dValue = 1.0;
+							blRetValue = false;
 						}
 						else
 						{
@@ -912,6 +912,11 @@ namespace nsLorsaVio
 				if( dcY == 0 )
 				{
 					dcRetValue = 1.0M;
+				}
+				else if( dcY != decimal.Truncate( dcY ) )
+				{
+					// 指数が整数でなければDoubleで求める(負の底はNaNとなり例外で0)
+					dcRetValue = (decimal)Math.Pow( (double)dcX, (double)dcY );
 				}
 				else
 				{
@@ -1098,8 +1103,7 @@ namespace nsLorsaVio
 			double dBuff;
 
 			try{
-				// Inputs within 1e-10 of ±1 return exactly ±pi/4. The series converges too slowly
-				// near |x| = 1 to reach the stop threshold.
+				// Inputs within 1e-10 of ±1 return exactly ±pi/4.
 				if(CheckSame(dData,1) == true)
 				{
 					dValue = D_PAI / 4;
@@ -1119,6 +1123,9 @@ namespace nsLorsaVio
 					} else{
 						dX = dData;
 					}
+					// atan(x) = 2 * atan(x / (1 + sqrt(1 + x^2))) brings |x| <= 1 down to at most
+					// tan(pi/8), about 0.414, where the series converges quickly.
+					dX = dX / ( 1 + Math.Sqrt( 1 + dX * dX ) );
 
 					dTemp = 0;
 					dCount = 0;
@@ -1128,8 +1135,7 @@ namespace nsLorsaVio
 						dKouho = Power(-1, dCount);
 						double dMath = 2 * dCount + 1;
 						dBuff = Power(dX, dMath);
-						// Stops when the power x^(2n+1) itself drops to 1e-19 or below. For x
-						// close to 1 this needs a very large number of terms.
+						// Stops when the power x^(2n+1) itself drops to 1e-19 or below.
 						if(Math.Abs(dBuff) <= 0.0000000000000000001)
 						{
 							break;
@@ -1137,6 +1143,7 @@ namespace nsLorsaVio
 						dTemp += (dKouho / dMath) * dBuff;
 						dCount = dCount + 1;
 					}
+					dTemp *= 2;
 					if(1 < dData)
 					{
 						dValue = D_PAI / 2 - dTemp;
@@ -1194,8 +1201,7 @@ namespace nsLorsaVio
 
 			try
 			{
-				// Decimal equality is exact here; values only near ±1 still go through the slowly
-				// converging series.
+				// Decimal equality is exact here; values only near ±1 go through the series.
 				if (dcData == 1)
 				{
 					dcValue = 0.785398163397448309615660845819M;
@@ -1218,6 +1224,8 @@ namespace nsLorsaVio
 					{
 						dcX = dcData;
 					}
+					// Halves the angle as in the double overload, so |x| is at most about 0.414.
+					dcX = dcX / (1 + SQRT(1 + dcX * dcX));
 					dcTemp = 0;
 					dcCount = 0;
 					while (true)
@@ -1234,6 +1242,7 @@ namespace nsLorsaVio
 						dcTemp += (dcKouho / dcMath) * dcBuff;
 						dcCount++;
 					}
+					dcTemp *= 2;
 					if (1 < dcData)
 					{
 						dcValue = 1.57079632679489661923132169164M - dcTemp;
@@ -1293,10 +1302,9 @@ namespace nsLorsaVio
 					}
 					return dcX_old;
 				}
-				else
+				else if (dcData < 0)
 				{
-					// Zero and negative inputs both return -1, so sqrt(0) is reported as -1, not
-					// 0.
+					// Negative inputs return -1; zero leaves dcResult at 0.
 					dcResult = dcKeisan;
 				}
 			}
@@ -2417,17 +2425,18 @@ namespace nsLorsaVio
 							dData -= 0.5;
 						}
 						break;
-					// KIRIAGE adds 0.9, not nearly 1, so a scaled fraction below 0.1 is not
-					// rounded up. For example, 1.05 at 1 place gives 10.5 + 0.9 = 11.4, then 1.1,
-					// but 1.005 gives 10.05 + 0.9 = 10.95, then 1.0.
+					// KIRIAGE adds 1 less twice the nudges (1e-9 scaled here, 1e-8 in Modff), so a
+					// scaled fraction beyond them is rounded up while an exact value stays. For
+					// example, 1.005 at 1 place gives 10.05000001 + 0.99999996, then 1.1, and 1.2
+					// gives 12.99999997, then 1.2.
 					case EHASUSYORI.KIRIAGE:
 						if( 0 < dData )
 						{
-							dData += 0.9;
+							dData += 1.0 - 2 * ( 0.000000001 * dWarink + 0.00000001 );
 						}
 						if( 0 > dData )
 						{
-							dData -= 0.9;
+							dData -= 1.0 - 2 * ( 0.000000001 * dWarink + 0.00000001 );
 						}
 						break;
 				}
@@ -2697,10 +2706,8 @@ namespace nsLorsaVio
 			long lData;
 
 			lData = dtData.Ticks;
-			// This is long division, so whole seconds are produced before the conversion to
-			// double, and the fraction of a second is dropped. Ticks count 100 ns units,
-			// 10,000,000 per second.
-			dRetValue = lData / 10000000;
+			// Ticks count 100 ns units, 10,000,000 per second; the fraction of a second is kept.
+			dRetValue = lData / 10000000.0;
 
 			return dRetValue;
 		}
@@ -3674,12 +3681,12 @@ namespace nsLorsaVio
 						}
 						else if (D < 0)
 						{
-							// For complex roots the two outputs are the real part minus and plus
-							// the size of the imaginary part, not two real roots, and 2 is still
-							// returned.
+							// For complex roots there is no real root, so 0 is returned; the two
+							// outputs hold the real part minus and plus the size of the imaginary
+							// part.
 							dX1 = -dB - Math.Sqrt(-D);
 							dX2 = -dB + Math.Sqrt(-D);
-							iRetValue = 2;
+							iRetValue = 0;
 						}
 						else
 						{

@@ -125,6 +125,8 @@ namespace nsLorsaVio.Tests
 			Assert.True( Math.Abs( LorsaVio.dcexp( 1M ) - LorsaVio.DC_E ) < 1e-18M );
 			Assert.True( Math.Abs( LorsaVio.dcexp1( -2M ) * LorsaVio.dcexp1( 2M ) - 1M ) < 1e-20M );
 			Assert.True( Math.Abs( LorsaVio.dcexp( -2M ) * LorsaVio.dcexp( 2M ) - 1M ) < 1e-20M );
+			// 2^64以上の倍率でも結果が範囲内なら求まる
+			Assert.True( Math.Abs( LorsaVio.dcexp1( 45M ) / (decimal)Math.Exp( 45 ) - 1M ) < 1e-12M );
 		}
 
 		[Fact]
@@ -135,10 +137,12 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( Math.Sqrt( 2 ), dValue, 12 );
 			Assert.True( LorsaVio.Power( 2.0, -2, ref dValue ) );
 			Assert.Equal( 0.25, dValue );
+			Assert.Equal( 1e12, LorsaVio.Power( 0.001, -4 ), 1 );
 			Assert.Equal( -8.0, LorsaVio.Power( -2.0, 3.0 ) );
 			Assert.Equal( 64.0, LorsaVio.Power( 2.0, 6 ) );
 			Assert.Equal( 0.25M, LorsaVio.Power( 2M, -2M ) );
 			Assert.Equal( 1M, LorsaVio.Power( 5M, 0M ) );
+			Assert.Equal( 2M, LorsaVio.Power( 4M, 0.5M ) );
 		}
 
 		[Fact]
@@ -148,6 +152,7 @@ namespace nsLorsaVio.Tests
 			// 負の底と負の非整数の指数、オーバーフロー
 			Assert.False( LorsaVio.Power( -8.0, -0.5, ref dValue ) );
 			Assert.False( LorsaVio.Power( 10.0, 400.5, ref dValue ) );
+			Assert.False( LorsaVio.Power( 0.0, -1, ref dValue ) );
 			Assert.Equal( 3.0, dValue );
 			Assert.Equal( 0.0, LorsaVio.Power( -8.0, -0.5 ) );
 			Assert.True( LorsaVio.Power( 0.0, 0.5, ref dValue ) );
@@ -188,15 +193,19 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( Math.Atan( 2.0 ), (double)dcValue, 12 );
 			Assert.Equal( Math.Atan( -3.0 ), (double)LorsaVio.Atan( -3M ), 12 );
 			Assert.Equal( -LorsaVio.DC_PAI / 4, LorsaVio.Atan( -1M ), 20 );
+
+			// ±1のごく近くでも速く収束する
+			Assert.Equal( Math.Atan( 0.9999999 ), LorsaVio.Atan( 0.9999999 ), 12 );
+			Assert.Equal( Math.Atan( -1.0001 ), (double)LorsaVio.Atan( -1.0001M ), 12 );
 		}
 
 		[Fact]
-		public void SQRT_NewtonOnDecimalAndMinusOneBelowOrAtZero()
+		public void SQRT_NewtonOnDecimalAndMinusOneBelowZero()
 		{
 			decimal dcRoot = LorsaVio.SQRT( 2M );
 			Assert.True( Math.Abs( dcRoot * dcRoot - 2M ) < 1e-25M );
 			Assert.Equal( 12M, LorsaVio.SQRT( 144M ), 20 );
-			Assert.Equal( -1M, LorsaVio.SQRT( 0M ) );
+			Assert.Equal( 0M, LorsaVio.SQRT( 0M ) );
 			Assert.Equal( -1M, LorsaVio.SQRT( -4M ) );
 		}
 		#endregion
@@ -335,6 +344,8 @@ namespace nsLorsaVio.Tests
 			Assert.Equal( -3.0, LorsaVio.HasuSyori( -2.5, 0, LorsaVio.EHASUSYORI.SHISHAGONYU ) );
 			Assert.Equal( 1.1, LorsaVio.HasuSyori( 1.05, 1, LorsaVio.EHASUSYORI.KIRIAGE ), 12 );
 			Assert.Equal( -1.1, LorsaVio.HasuSyori( -1.05, 1, LorsaVio.EHASUSYORI.KIRIAGE ), 12 );
+			Assert.Equal( 1.1, LorsaVio.HasuSyori( 1.005, 1, LorsaVio.EHASUSYORI.KIRIAGE ), 12 );
+			Assert.Equal( 1.2, LorsaVio.HasuSyori( 1.2, 1, LorsaVio.EHASUSYORI.KIRIAGE ), 12 );
 			Assert.Equal( 2.0, LorsaVio.HasuSyori( 2.9, 0, default( LorsaVio.EHASUSYORI ) ) );
 			Assert.Equal( 2.5, LorsaVio.HasuSyori( 2.5, "", LorsaVio.EHASUSYORI.KIRISUTE ) );
 			Assert.Throws<OverflowException>( () => LorsaVio.ToUInt32( -3.0 ) );
@@ -357,10 +368,10 @@ namespace nsLorsaVio.Tests
 		}
 
 		[Fact]
-		public void CalcSecond_WholeSecondsOfTicks()
+		public void CalcSecond_SecondsOfTicks()
 		{
 			Assert.Equal( 90.0, LorsaVio.CalcSecond( new DateTime( 1, 1, 1, 0, 1, 30 ) ) );
-			Assert.Equal( 1.0, LorsaVio.CalcSecond( new DateTime( 1, 1, 1, 0, 0, 1, 900 ) ) );
+			Assert.Equal( 1.9, LorsaVio.CalcSecond( new DateTime( 1, 1, 1, 0, 0, 1, 900 ) ) );
 		}
 		#endregion
 
@@ -479,7 +490,7 @@ namespace nsLorsaVio.Tests
 		[Theory]
 		[InlineData( 1, -3, 2, 2, 2, 1 )]       // 2実根
 		[InlineData( 1, 3, 2, 2, -2, -1 )]      // 2実根(b > 0)
-		[InlineData( 1, 2, 5, 2, -3, 1 )]       // 虚根: 実部∓虚部
+		[InlineData( 1, 2, 5, 0, -3, 1 )]       // 虚根: 実部∓虚部
 		[InlineData( 1, -4, 0, 2, 4, 0 )]       // c = 0
 		[InlineData( 2, -4, 2, 1, 1, 99 )]      // 重根
 		[InlineData( 0, 2, -4, 1, 2, 99 )]      // 1次
