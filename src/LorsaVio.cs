@@ -2133,25 +2133,25 @@ namespace nsLorsaVio
 				blBre = CalcIntersectionPoint( dX1, dY1, dX1, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 0 ], ref adY[ 0 ] );
 				if( blBre == true )
 				{
-					iHit++;
+					iHit += (int)eRectangleSide.LEFT;
 				}
 
 				blBre = CalcIntersectionPoint( dX1, dY1, dX2, dY1, dLX1, dLY1, dLX2, dLY2, ref adX[ 1 ], ref adY[ 1 ] );
 				if( blBre == true )
 				{
-					iHit += 2 * 2;
+					iHit += (int)eRectangleSide.TOP;
 				}
 
 				blBre = CalcIntersectionPoint( dX2, dY1, dX2, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 2 ], ref adY[ 2 ] );
 				if( blBre == true )
 				{
-					iHit += 2;
+					iHit += (int)eRectangleSide.RIGHT;
 				}
 
 				blBre = CalcIntersectionPoint( dX1, dY2, dX2, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 3 ], ref adY[ 3 ] );
 				if( blBre == true )
 				{
-					iHit += 2 * 2 * 2;
+					iHit += (int)eRectangleSide.BOTTOM;
 				}
 
 				//-------------------
@@ -2162,16 +2162,16 @@ namespace nsLorsaVio
 					//---------------------------------
 					// 交点に対し右切り上げで探索を行う
 					//---------------------------------
-					if( ( 1 & iHit ) > 0 )
+					if( ( (int)eRectangleSide.LEFT & iHit ) > 0 )
 					{
 						dPX1 = adX[ 0 ];
 						dPY1 = adY[ 0 ];
-						if( ( 4 & iHit ) > 0 )
+						if( ( (int)eRectangleSide.TOP & iHit ) > 0 )
 						{
 							dPX2 = adX[ 1 ];
 							dPY2 = adY[ 1 ];
 						}
-						else if( ( 2 & iHit ) > 0 )
+						else if( ( (int)eRectangleSide.RIGHT & iHit ) > 0 )
 						{
 							dPX2 = adX[ 2 ];
 							dPY2 = adY[ 2 ];
@@ -2182,14 +2182,14 @@ namespace nsLorsaVio
 							dPY2 = adY[ 3 ];
 						}
 					}
-					else if( ( 4 & iHit ) > 0 )
+					else if( ( (int)eRectangleSide.TOP & iHit ) > 0 )
 					{
 						dPX1 = adX[ 1 ];
 						dPY1 = adY[ 1 ];
 						//--------------------
 						// 交点を探索する
 						//--------------------
-						if( ( 2 & iHit ) > 0 )
+						if( ( (int)eRectangleSide.RIGHT & iHit ) > 0 )
 						{
 							dPX2 = adX[ 2 ];
 							dPY2 = adY[ 2 ];
@@ -2204,12 +2204,12 @@ namespace nsLorsaVio
 					{
 						// Only the right and dY2 edges are left. If just one of them was hit, one
 						// output stays at MaxValue and the call returns false.
-						if( ( 2 & iHit ) > 0 )
+						if( ( (int)eRectangleSide.RIGHT & iHit ) > 0 )
 						{
 							dPX1 = adX[ 2 ];
 							dPY1 = adY[ 2 ];
 						}
-						if( ( 8 & iHit) > 0 )
+						if( ( (int)eRectangleSide.BOTTOM & iHit ) > 0 )
 						{
 							dPX2 = adX[ 3 ];
 							dPY2 = adY[ 3 ];
@@ -2234,25 +2234,25 @@ namespace nsLorsaVio
 				blBre = CalcIntersectionPoint( dX1, dY1, dX1, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 0 ], ref adY[ 0 ] );
 				if( blBre == true )
 				{
-					iHit++;
+					iHit += (int)eRectangleSide.LEFT;
 				}
 
 				blBre = CalcIntersectionPoint( dX1, dY1, dX2, dY1, dLX1, dLY1, dLX2, dLY2, ref adX[ 1 ], ref adY[ 1 ] );
 				if( blBre == true )
 				{
-					iHit += 2 * 2;
+					iHit += (int)eRectangleSide.TOP;
 				}
 
 				blBre = CalcIntersectionPoint( dX2, dY1, dX2, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 2 ], ref adY[ 2 ] );
 				if( blBre == true )
 				{
-					iHit += 2;
+					iHit += (int)eRectangleSide.RIGHT;
 				}
 
 				blBre = CalcIntersectionPoint( dX1, dY2, dX2, dY2, dLX1, dLY1, dLX2, dLY2, ref adX[ 3 ], ref adY[ 3 ] );
 				if( blBre == true )
 				{
-					iHit += 2 * 2 * 2;
+					iHit += (int)eRectangleSide.BOTTOM;
 				}
 
 				//---------------------------------
@@ -2263,17 +2263,17 @@ namespace nsLorsaVio
 					dPX1 = dLX1;
 					dPY1 = dLY1;
 
-					if( ( 1 & iHit ) > 0 )
+					if( ( (int)eRectangleSide.LEFT & iHit ) > 0 )
 					{
 						dPX2 = adX[ 0 ];
 						dPY2 = adY[ 0 ];
 					}
-					else if( ( 4 & iHit ) > 0 )
+					else if( ( (int)eRectangleSide.TOP & iHit ) > 0 )
 					{
 						dPX2 = adX[ 1 ];
 						dPY2 = adY[ 1 ];
 					}
-					else if( ( 2 & iHit ) > 0 )
+					else if( ( (int)eRectangleSide.RIGHT & iHit ) > 0 )
 					{
 						dPX2 = adX[ 2 ];
 						dPY2 = adY[ 2 ];
@@ -2289,17 +2289,17 @@ namespace nsLorsaVio
 					dPX2 = dLX2;
 					dPY2 = dLY2;
 
-					if( ( 1 & iHit ) > 0 )
+					if( ( (int)eRectangleSide.LEFT & iHit ) > 0 )
 					{
 						dPX1 = adX[ 0 ];
 						dPY1 = adY[ 0 ];
 					}
-					else if( ( 4 & iHit ) > 0 )
+					else if( ( (int)eRectangleSide.TOP & iHit ) > 0 )
 					{
 						dPX1 = adX[ 1 ];
 						dPY1 = adY[ 1 ];
 					}
-					else if( ( 2 & iHit ) > 0 )
+					else if( ( (int)eRectangleSide.RIGHT & iHit ) > 0 )
 					{
 						dPX1 = adX[ 2 ];
 						dPY1 = adY[ 2 ];
