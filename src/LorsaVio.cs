@@ -1095,7 +1095,6 @@ namespace nsLorsaVio
         /// <returns>結果(成功/失敗)</returns>
 		public static bool Atan(double dData, ref double dValue)
 		{
-			const double D_PAI = 3.14159265358979323846;
 			bool blRetValue = true;
 			double dX;
 			double dTemp;
@@ -1204,11 +1203,11 @@ namespace nsLorsaVio
 				// Decimal equality is exact here; values only near ±1 go through the series.
 				if (dcData == 1)
 				{
-					dcValue = 0.785398163397448309615660845819M;
+					dcValue = DC_PAI / 4;
 				}
 				else if (dcData == -1)
 				{
-					dcValue = -0.785398163397448309615660845819M;
+					dcValue = -DC_PAI / 4;
 				}
 				else
 				{
@@ -1245,11 +1244,11 @@ namespace nsLorsaVio
 					dcTemp *= 2;
 					if (1 < dcData)
 					{
-						dcValue = 1.57079632679489661923132169164M - dcTemp;
+						dcValue = DC_PAI / 2 - dcTemp;
 					}
 					else if (-1 > dcData)
 					{
-						dcValue = dcTemp - 1.57079632679489661923132169164M;
+						dcValue = dcTemp - DC_PAI / 2;
 					}
 					else
 					{

@@ -691,7 +691,7 @@ namespace nsLorsaVio
 							// A pivot at or below 1e-10 stops the elimination. There is no row
 							// swapping, so a zero on the diagonal ends the loop even when A is
 							// invertible.
-							if(!(Math.Abs(dMul) > (Math.Pow(10,-10))))
+							if(!(Math.Abs(dMul) > LorsaVio.MIN_HASU))
 							{
 								blValidInv = false;
 								break;
@@ -961,7 +961,7 @@ namespace nsLorsaVio
 				if(mMA.Rows == 2 && mMA.Columns == 2)
 				{
 					double dInvVal = mMA[0,0] * mMA[1,1] - mMA[0,1] * mMA[1,0];
-					if(Math.Abs(dInvVal) < (Math.Pow(10,-10)))
+					if(Math.Abs(dInvVal) < LorsaVio.MIN_HASU)
 					{
 						blRet = false;
 					}
