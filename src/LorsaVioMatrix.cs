@@ -117,7 +117,7 @@ namespace nsLorsaVio
 					if(iRows>=0 && iRows < m_iRows
 						&& iColumns>=0 && iColumns < m_iColumns)
 					{//添え字の範囲にあるので値を返す
-						dTemp = (double)m_adMatrix[iRows,iColumns];
+						dTemp = m_adMatrix[iRows,iColumns];
 					}
 					else
 					{//添え字の範囲外

@@ -88,7 +88,7 @@ namespace nsLorsaVio
 					// apart from a bad index.
 					if(iCount>=0 && iCount < m_iCount)
 					{//添え字の範囲にあるので値を返す
-						dTemp = (double)m_adVector[iCount];
+						dTemp = m_adVector[iCount];
 					}
 					else
 					{//添え字の範囲外
