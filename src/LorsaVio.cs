@@ -568,21 +568,21 @@ namespace nsLorsaVio
 		/// <returns>算出された値</returns>
 		public static decimal dcexp(decimal dcX, int iK)
 		{
-			decimal dcRetValue;
+			decimal dcFactor;
 
 			// Binary exponentiation: the factor starts as 2, or as 0.5 for a negative exponent,
 			// and is squared each step. dcX is multiplied by it on each set bit. For example, iK =
 			// 5 (binary 101) multiplies dcX by 2 and then by 8, giving dcX * 32.
 			if (iK >= 0) {
-				dcRetValue = 2;
+				dcFactor = 2;
 			}
 			else {
-				dcRetValue = 0.5M;
+				dcFactor = 0.5M;
 				iK = -iK;
 			}
 			while (true) {
 				if ((iK & 1) != 0) {
-					dcX *= dcRetValue;
+					dcX *= dcFactor;
 				}
 				iK >>= 1;
 				if (iK == 0)
@@ -591,7 +591,7 @@ namespace nsLorsaVio
 				}
 				// The factor is only squared while bits remain, so it never grows past the
 				// largest power that the result needs.
-				dcRetValue *= dcRetValue;
+				dcFactor *= dcFactor;
 			}
 
 			return dcX;
@@ -4159,25 +4159,25 @@ namespace nsLorsaVio
 
 		private void Readme()
 		{
-			string szABCDEFG01 = "誰かさんへのメッセージ";
-			string szABCDEFG02 = "逆コンパイルなどをしてこのメッセージが見える人へ。";
-			string szABCDEFG03 = "SDJプログラムは、難読化等をしていないため、中身が丸わかりです。";
-			string szABCDEFG04 = "大したことをしていないので、参考にはならないとは思うのですが、変な改造をしないでください。";
-			string szABCDEFG05 = "バグを見つけられた方は「対処方法を明示して」当方に連絡していただけると幸いです。";
+			string szMessage01 = "誰かさんへのメッセージ";
+			string szMessage02 = "逆コンパイルなどをしてこのメッセージが見える人へ。";
+			string szMessage03 = "SDJプログラムは、難読化等をしていないため、中身が丸わかりです。";
+			string szMessage04 = "大したことをしていないので、参考にはならないとは思うのですが、変な改造をしないでください。";
+			string szMessage05 = "バグを見つけられた方は「対処方法を明示して」当方に連絡していただけると幸いです。";
 
-			if( szABCDEFG01 == szABCDEFG02 )
+			if( szMessage01 == szMessage02 )
 			{
-				szABCDEFG01 = "警告対策";
+				szMessage01 = "警告対策";
 			}
 
-			if( szABCDEFG03 == szABCDEFG04 )
+			if( szMessage03 == szMessage04 )
 			{
-				szABCDEFG01 = "警告対策";
+				szMessage01 = "警告対策";
 			}
 
-			if( szABCDEFG01 == szABCDEFG05 )
+			if( szMessage01 == szMessage05 )
 			{
-				szABCDEFG01 = "警告対策";
+				szMessage01 = "警告対策";
 			}
 		}
 	}
